@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace otctll
+{
+    public class ListViewEx : ListView
+    {
+    }
+}
