@@ -78,7 +78,7 @@ namespace MonitorDevice
                         if (n == 0) throw new Exception("closed");
                         got += n;
                     }
-                    Console.WriteLine("[Monitor] received: {0}", Hex(frame, frame.Length));
+                    Console.WriteLine("[Monitor] received: {0}", Hex(frame));
                     byte[] answer = Answer(frame);
                     if (answer == null)
                     {
@@ -86,7 +86,7 @@ namespace MonitorDevice
                         continue;
                     }
                     stream.Write(answer, 0, answer.Length);
-                    Console.WriteLine("[Monitor] answered: {0}", Hex(answer, answer.Length));
+                    Console.WriteLine("[Monitor] answered: {0}", Hex(answer));
                 }
             }
             catch (Exception e)
@@ -133,9 +133,9 @@ namespace MonitorDevice
             return status;
         }
 
-        static string Hex(byte[] buf, int len)
+        static string Hex(byte[] buf)
         {
-            return BitConverter.ToString(buf, 0, len).Replace('-', ' ');
+            return BitConverter.ToString(buf).Replace('-', ' ');
         }
     }
 }

@@ -18,12 +18,6 @@ namespace MonitorControl.Tests
             return (T)type.GetField(name, All).GetValue(target is Type ? null : target);
         }
 
-        public static void Set(object target, string name, object value)
-        {
-            Type type = target as Type ?? target.GetType();
-            type.GetField(name, All).SetValue(target is Type ? null : target, value);
-        }
-
         public static object Call(object target, string name, params object[] args)
         {
             Type type = target as Type ?? target.GetType();
