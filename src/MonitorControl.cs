@@ -135,11 +135,14 @@ public class NotifyIconMon
 					port.BaudRate = buad;
 					port.PortName = portName;
 
-					if(appendTerminatorChar)
-						openString = openString + terminatorChar;
+					string openCommand = openString;
+					string closeCommand = closeString;
 
 					if(appendTerminatorChar)
-						closeString = closeString + terminatorChar;
+						openCommand = openString + terminatorChar;
+
+					if(appendTerminatorChar)
+						closeCommand = closeString + terminatorChar;
 
 					Thread.Sleep(delayInms);
 
@@ -162,7 +165,7 @@ public class NotifyIconMon
 					{
 						port.Open();
 
-						port.Write(openString);
+						port.Write(openCommand);
 					
 						port.Close();
 
@@ -172,7 +175,7 @@ public class NotifyIconMon
 					{
 						port.Open();
 
-						port.Write(closeString);
+						port.Write(closeCommand);
 
 						port.Close();
 
@@ -183,6 +186,7 @@ public class NotifyIconMon
 			catch(Exception e) 
 			{
                 Console.WriteLine(e.Message + "\n" + e.StackTrace);
+				port.Close();
             }
 		}
 	}

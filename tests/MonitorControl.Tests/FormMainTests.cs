@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
 using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
 using System.Drawing;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -89,6 +92,44 @@ namespace MonitorControl.Tests
             Assert.AreEqual(0, main.pqueue_count());
             Ui.Click(main, "timer1_Tick");
             Assert.IsFalse(Ui.Get<Timer>(main, "timer1").Enabled);
+
+            main.minfo.ipaddress = "127.0.0.1";
+            main.minfo.serialport = "/dev/no-such-port";
+            Ui.Click(main, "button_connect_Click"); // the port cannot open
+            Assert.AreEqual("Start", Ui.Get<Button>(main, "button_connect").Text);
+        }
+
+        [Test] // M3, M7: a status reply read from the serial port (a socat pty pair)
+        public void Serial_ReplyIsShownAlone_AndSetsEveryControl()
+        {
+            Settings()["SetLastSelect"] = 0;
+            main = Ui.OpenMain();
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Process socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/A pty,raw,echo=0,link={0}/B", dir));
+            try
+            {
+                Ui.Pump(() => File.Exists(dir + "/A") && File.Exists(dir + "/B"), "socat's pty pair");
+                SerialPort port = Ui.Get<SerialPort>(main, "serialPort1");
+                port.PortName = dir + "/A";
+                port.Open(); // Mono's SerialPort has no ReceivedBytesThreshold: serial_open cannot
+                using (FileStream far = new FileStream(dir + "/B", FileMode.Open, FileAccess.Write))
+                    far.Write(IPInstallerTests.Status(144, 30, 40, 2, 1), 0, 13);
+                Ui.Pump(() => port.BytesToRead == 13, "the reply");
+
+                Ui.Click(main, "serial_remote_receive");
+                StringAssert.EndsWith(Frame("0D FF 20 01 90 1E 28 02 01 00 00 FE") + Environment.NewLine, Ui.Get<TextBox>(main, "textBox_receive").Text);
+                Assert.AreEqual(30, Ui.Get<NumericUpDown>(main, "Brightness_numeric").Value);
+                Assert.AreEqual(40, Ui.Get<NumericUpDown>(main, "Contrast_numeric").Value);
+                Assert.AreEqual(1, Ui.Get<ComboBox>(main, "colorTemp").SelectedIndex);
+                Assert.IsTrue(Ui.Get<RadioButton>(main, "ZoomradioButton4_3").Checked);
+            }
+            finally
+            {
+                main.Close();
+                socat.Kill();
+                socat.WaitForExit();
+            }
         }
 
         [Test] // M9

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -80,7 +81,7 @@ namespace MonitorControl.Tests
             return buf;
         }
 
-        static byte[] Status(byte cmd, params byte[] data)
+        internal static byte[] Status(byte cmd, params byte[] data)
         {
             byte[] frame = { 0x0D, 0xFF, 0x20, 0x01, cmd, 0, 0, 0, 0, 0, 0, 0xFE, 0 };
             Array.Copy(data, 0, frame, 5, data.Length);
@@ -115,6 +116,10 @@ namespace MonitorControl.Tests
             Ui.Get<CheckBox>(installer, "checkBox_all").Checked = true;
             Assert.IsTrue(list.Items[0].Checked && list.Items[1].Checked);
             Assert.AreEqual(2, installer.getModules().Count);
+
+            Thread listening = Ui.Get<Thread>(Ui.Get<Server.TcpUdpServer>(typeof(Form_IPInstaller), "server"), "thread");
+            installer.Close();
+            Assert.IsTrue(listening.Join(2000), "closing the installer stops listening");
         }
 
         [Test]

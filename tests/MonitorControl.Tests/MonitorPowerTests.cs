@@ -84,6 +84,11 @@ namespace MonitorControl.Tests
 
             com.SetValue("TerminatorEnable", "False");
             Assert.AreEqual("POWR0   POWR0   ", PortThreadWrites(opening, At(TimeSpan.FromHours(2)), 16));
+
+            com.SetValue("TerminatorEnable", "True");
+            com.DeleteValue("OpenString");
+            com.DeleteValue("CloseString"); // the built-in strings, each round with one terminator
+            Assert.AreEqual("POWR0   \rPOWR0   \rPOWR0   \r", PortThreadWrites(opening, At(TimeSpan.FromHours(2)), 27));
         }
 
         [Test] // P2

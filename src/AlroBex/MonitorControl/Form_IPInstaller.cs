@@ -248,6 +248,10 @@ namespace MonitorControl
 
         private void Form_IPInstaller_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (start_stop_status_flag)
+            {
+                server.Stop();
+            }
             form_parent.form_ipinstaller = null;
         }
 

@@ -418,6 +418,7 @@ namespace MonitorControl
                     Console.WriteLine("Handshake = {0}\r\n\r\n", "None");
 
                     serialPort1.Open();    // 시리얼 포트 열기
+                    serialPort1.DataReceived -= new SerialDataReceivedEventHandler(serialPort1_DataReceived);
                     serialPort1.DataReceived += new SerialDataReceivedEventHandler(serialPort1_DataReceived);
 
                     if (true == serialPort1.IsOpen)
@@ -430,6 +431,7 @@ namespace MonitorControl
             catch (Exception e)
             {
                 Console.WriteLine("[Main] " + "Error. {0}\r\n{1}", e.Message, e.StackTrace);
+                throw;
             }
         }
 
@@ -519,7 +521,7 @@ namespace MonitorControl
 
             Array.Clear(pbuf, 0, pbuf.Length);
 
-            pbuf_len += serialPort1.Read(pbuf, feedback_len, pbuf.Length);
+            pbuf_len = serialPort1.Read(pbuf, feedback_len, pbuf.Length);
             feedback_len = recv_offset + pbuf_len;
 
             string val = "";
@@ -534,7 +536,8 @@ namespace MonitorControl
 
             Console.WriteLine("[Main] Protocol Ready : [{0}]", val.Trim());
 
-            if (protocol_parse(ref pbuf, pbuf_len, null))
+            byte[] rbuf = (byte[])pbuf.Clone();
+            if (protocol_parse(ref rbuf, pbuf_len, null))
             {
                 Console.WriteLine("[MSOffice] Protocol Ready : ");
             }
@@ -817,8 +820,7 @@ namespace MonitorControl
             {
                 if (false == start_stop_status_flag)
                 {
-                    serial_remote_connect();
-                    start_stop_status(true);
+                    start_stop_status(serial_remote_connect());
                 }
                 else
                 {
