@@ -106,10 +106,9 @@ namespace MonitorControl.Tests
             main = Ui.OpenMain();
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            Process socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/A pty,raw,echo=0,link={0}/B", dir));
+            Process socat = Ui.Cable(dir);
             try
             {
-                Ui.Pump(() => File.Exists(dir + "/A") && File.Exists(dir + "/B"), "socat's pty pair");
                 SerialPort port = Ui.Get<SerialPort>(main, "serialPort1");
                 port.PortName = dir + "/A";
                 port.Open(); // Mono's SerialPort has no ReceivedBytesThreshold: serial_open cannot

@@ -26,8 +26,7 @@ namespace MonitorControl.Tests
         // runs PortThread on a new cable until its far end has received count bytes
         string PortThreadWrites(string opening, string closing, int count)
         {
-            Process socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/A pty,raw,echo=0,link={0}/B", dir));
-            Ui.Pump(() => File.Exists(dir + "/A") && File.Exists(dir + "/B"), "socat's pty pair");
+            Process socat = Ui.Cable(dir);
             File.WriteAllText(dir + "/schedule.xml",
                 string.Format("<schedule opening_time=\"{0}\" closing_time=\"{1}\"/>", opening, closing));
             string cwd = Environment.CurrentDirectory;

@@ -48,6 +48,14 @@ namespace MonitorControl.Tests
             Pump(() => sw.ElapsedMilliseconds >= ms, "", ms + 1000);
         }
 
+        // the COM cable: a socat pty pair, dir/A and dir/B (stubs/ptyshim.so in LD_PRELOAD lets SerialPort open A)
+        public static Process Cable(string dir)
+        {
+            Process socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/A pty,raw,echo=0,link={0}/B", dir));
+            Pump(() => System.IO.File.Exists(dir + "/A") && System.IO.File.Exists(dir + "/B"), "socat's pty pair");
+            return socat;
+        }
+
         public static Form_Main OpenMain()
         {
             Form_Main main = new Form_Main();
