@@ -27,28 +27,44 @@ namespace MonitorControl.Tests
         string PortThreadWrites(string opening, string closing, int count)
         {
             Process socat = Ui.Cable(dir);
-            File.WriteAllText(dir + "/schedule.xml",
-                string.Format("<schedule opening_time=\"{0}\" closing_time=\"{1}\"/>", opening, closing));
+            Schedule(opening, closing);
             string cwd = Environment.CurrentDirectory;
+            NotifyIconMon.bThreadWork = true;
+            Thread port = new Thread(NotifyIconMon.PortThread);
+            port.Start();
+            string got = FarEndGets(count);
+            NotifyIconMon.bThreadWork = false;
+            Assert.IsTrue(port.Join(5000), "bThreadWork = false ends PortThread");
+            Environment.CurrentDirectory = cwd;
+            Pull(socat);
+            Assert.IsNotNull(got, "nothing reached the far end of the cable");
+            return got;
+        }
+
+        // the first count bytes at the far end of the cable, or null when they don't come within 10 s
+        string FarEndGets(int count)
+        {
             byte[] got = new byte[count];
             using (FileStream far = new FileStream(dir + "/B", FileMode.Open, FileAccess.Read))
             {
-                NotifyIconMon.bThreadWork = true;
-                Thread port = new Thread(NotifyIconMon.PortThread);
-                port.Start();
                 Thread reader = new Thread(() => { for (int n = 0; n < count; ) n += far.Read(got, n, count - n); });
                 reader.Start();
-                bool read = reader.Join(10000);
-                NotifyIconMon.bThreadWork = false;
-                Assert.IsTrue(port.Join(5000), "bThreadWork = false ends PortThread");
-                Environment.CurrentDirectory = cwd;
-                socat.Kill();
-                socat.WaitForExit();
-                Assert.IsTrue(read, "nothing reached the far end of the cable");
+                return reader.Join(10000) ? System.Text.Encoding.ASCII.GetString(got) : null;
             }
+        }
+
+        void Schedule(string opening, string closing)
+        {
+            File.WriteAllText(dir + "/schedule.xml",
+                string.Format("<schedule opening_time=\"{0}\" closing_time=\"{1}\"/>", opening, closing));
+        }
+
+        void Pull(Process socat)
+        {
+            socat.Kill();
+            socat.WaitForExit();
             File.Delete(dir + "/A");
             File.Delete(dir + "/B");
-            return System.Text.Encoding.ASCII.GetString(got);
         }
 
         static string At(TimeSpan fromNow)
@@ -88,6 +104,32 @@ namespace MonitorControl.Tests
             com.DeleteValue("OpenString");
             com.DeleteValue("CloseString"); // the built-in strings, each round with one terminator
             Assert.AreEqual("POWR0   \rPOWR0   \rPOWR0   \r", PortThreadWrites(opening, At(TimeSpan.FromHours(2)), 27));
+        }
+
+        [Test] // P3
+        public void PortThread_WritesAgainOnceTheCableIsBack_AfterAWriteFailed()
+        {
+            RegistryKey com = Registry.CurrentUser.CreateSubKey(ComKey);
+            com.SetValue("ComPort", dir + "/A");
+            com.SetValue("DelayInSec", 50, RegistryValueKind.DWord);
+            com.SetValue("OpenString", new string('x', 1 << 20)); // more than the cable holds: Write waits on the far end
+            com.SetValue("TerminatorEnable", "False");
+            Schedule(At(TimeSpan.FromHours(-1)), At(TimeSpan.FromHours(1)));
+            string cwd = Environment.CurrentDirectory;
+            Process socat = Ui.Cable(dir);
+            NotifyIconMon.bThreadWork = true;
+            Thread port = new Thread(NotifyIconMon.PortThread);
+            port.Start();
+            Assert.AreEqual("x", FarEndGets(1));
+            com.SetValue("OpenString", "POWR1   ");
+            Pull(socat); // the waiting Write fails
+            socat = Ui.Cable(dir);
+            string got = FarEndGets(8);
+            NotifyIconMon.bThreadWork = false;
+            Pull(socat);
+            Assert.IsTrue(port.Join(5000), "bThreadWork = false ends PortThread");
+            Environment.CurrentDirectory = cwd;
+            Assert.AreEqual("POWR1   ", got);
         }
 
         [Test] // P2
