@@ -14,6 +14,7 @@ namespace MonitorControl.Tests
     {
         const string ComKey = "Software\\ZalnoDorMonitorPowerCOM";
         string dir;
+        string cwd = Environment.CurrentDirectory;
 
         [SetUp]
         public void InstallPath()
@@ -28,17 +29,28 @@ namespace MonitorControl.Tests
         {
             Process socat = Ui.Cable(dir);
             Schedule(opening, closing);
-            string cwd = Environment.CurrentDirectory;
-            NotifyIconMon.bThreadWork = true;
-            Thread port = new Thread(NotifyIconMon.PortThread);
-            port.Start();
+            Thread port = StartPortThread();
             string got = FarEndGets(count);
-            NotifyIconMon.bThreadWork = false;
-            Assert.IsTrue(port.Join(5000), "bThreadWork = false ends PortThread");
-            Environment.CurrentDirectory = cwd;
+            StopPortThread(port);
             Pull(socat);
             Assert.IsNotNull(got, "nothing reached the far end of the cable");
             return got;
+        }
+
+        static Thread StartPortThread()
+        {
+            NotifyIconMon.bThreadWork = true;
+            Thread port = new Thread(NotifyIconMon.PortThread);
+            port.Start();
+            return port;
+        }
+
+        // ends PortThread, and gives back the working folder that it sets to InstallPath
+        void StopPortThread(Thread port)
+        {
+            NotifyIconMon.bThreadWork = false;
+            Assert.IsTrue(port.Join(5000), "bThreadWork = false ends PortThread");
+            Environment.CurrentDirectory = cwd;
         }
 
         // the first count bytes at the far end of the cable, or null when they don't come within 10 s
@@ -115,20 +127,15 @@ namespace MonitorControl.Tests
             com.SetValue("OpenString", new string('x', 1 << 20)); // more than the cable holds: Write waits on the far end
             com.SetValue("TerminatorEnable", "False");
             Schedule(At(TimeSpan.FromHours(-1)), At(TimeSpan.FromHours(1)));
-            string cwd = Environment.CurrentDirectory;
             Process socat = Ui.Cable(dir);
-            NotifyIconMon.bThreadWork = true;
-            Thread port = new Thread(NotifyIconMon.PortThread);
-            port.Start();
+            Thread port = StartPortThread();
             Assert.AreEqual("x", FarEndGets(1));
             com.SetValue("OpenString", "POWR1   ");
             Pull(socat); // the waiting Write fails
             socat = Ui.Cable(dir);
             string got = FarEndGets(8);
-            NotifyIconMon.bThreadWork = false;
+            StopPortThread(port);
             Pull(socat);
-            Assert.IsTrue(port.Join(5000), "bThreadWork = false ends PortThread");
-            Environment.CurrentDirectory = cwd;
             Assert.AreEqual("POWR1   ", got);
         }
 
