@@ -55,8 +55,8 @@ namespace MonitorControl
             minfo.paritybit = (int)Constant.paritybitEnum.IDX00_None;
             minfo.stopbit = (int)Constant.stopbitEnum.IDX01_1;
             minfo.flowcontrol = (int)Constant.flowcontrolEnum.IDX00_NONE;
-            minfo.udpport = 0x1f49;
-            minfo.tcpport = 0x2601;
+            minfo.udpport = 8009;
+            minfo.tcpport = 9729;
 
             modules = new List<ModuleData>();
 
@@ -233,8 +233,7 @@ namespace MonitorControl
         /// <returns></returns>
         public int pqueue_count()
         {
-            int iRet = pq.Count;
-            return iRet;
+            return pq.Count;
         }
 
         /// <summary>
@@ -662,10 +661,10 @@ namespace MonitorControl
                         }
                     case 176:
                         {
-                            Sound_numericUpDown.Value = (int)buf[HEADER_DATA];
+                            Sound_numericUpDown.Value = buf[HEADER_DATA];
                             Sound_numericUpDown.BackColor = ReadColor;
 
-                            if ((int)buf[HEADER_DATA + 1] == 0)
+                            if (buf[HEADER_DATA + 1] == 0)
                             {
                                 radioButton3.Checked = true;
                                 radioButton3.BackColor = ReadColor;
@@ -679,10 +678,10 @@ namespace MonitorControl
                         }
                     case 192:
                         {
-                            Languege_comboBox.SelectedIndex = (int)buf[HEADER_DATA];
+                            Languege_comboBox.SelectedIndex = buf[HEADER_DATA];
                             Languege_comboBox.ForeColor = Color.OrangeRed;
 
-                            if ((int)buf[HEADER_DATA + 1] == 0)
+                            if (buf[HEADER_DATA + 1] == 0)
                             {
                                 KeylockOFF_radioButton.Checked = true;
 
@@ -693,7 +692,7 @@ namespace MonitorControl
                                 KeylockON_radioButton.Checked = true;
                                 KeylockON_radioButton.BackColor = ReadColor;
                             }
-                            if ((int)buf[HEADER_DATA + 2] == 0)
+                            if (buf[HEADER_DATA + 2] == 0)
                             {
                                 ImageRotateOFF_radioButton.Checked = true;
                                 ImageRotateOFF_radioButton.BackColor = ReadColor;
@@ -721,31 +720,31 @@ namespace MonitorControl
                             }
                             TmercomboBox.ForeColor = Color.OrangeRed;
 
-                            if ((int)buf[HEADER_DATA + 1] == 0)
+                            if (buf[HEADER_DATA + 1] == 0)
                             {
                                 RotationcomboBox.SelectedIndex = 0;
                             }
-                            else if ((int)buf[HEADER_DATA + 1] == 3)
+                            else if (buf[HEADER_DATA + 1] == 3)
                             {
                                 RotationcomboBox.SelectedIndex = 1;
                             }
-                            else if ((int)buf[HEADER_DATA + 1] == 4)
+                            else if (buf[HEADER_DATA + 1] == 4)
                             {
                                 RotationcomboBox.SelectedIndex = 2;
                             }
-                            else if ((int)buf[HEADER_DATA + 1] == 2)
+                            else if (buf[HEADER_DATA + 1] == 2)
                             {
                                 RotationcomboBox.SelectedIndex = 3;
                             }
                             RotationcomboBox.ForeColor = Color.OrangeRed;
 
-                            domainUpDown1.SelectedIndex = (int)buf[HEADER_DATA + 2];
+                            domainUpDown1.SelectedIndex = buf[HEADER_DATA + 2];
                             domainUpDown1.BackColor = ReadColor;
                             break;
                         }
                     case 240:
                         {
-                            form_ipinstaller.setID(ipaddr, buf[5]);
+                            form_ipinstaller.setID(ipaddr, buf[HEADER_DATA]);
                             Console.WriteLine("MSOffice model_ID :{0}", model_ID);
                             break;
                         }
@@ -799,7 +798,7 @@ namespace MonitorControl
             {
                 form_setup = new Form_Setup(this);
                 form_setup.setTabSelect(comboBox_connect.SelectedIndex);
-                DialogResult dr = form_setup.ShowDialog();
+                form_setup.ShowDialog();
             }
         }
 
@@ -809,7 +808,7 @@ namespace MonitorControl
             {
                 form_setup = new Form_Setup(this);
                 form_setup.setTabSelect(comboBox_connect.SelectedIndex);
-                DialogResult dr = form_setup.ShowDialog();
+                form_setup.ShowDialog();
             }
             start_stop_button();
         }
@@ -1223,13 +1222,11 @@ namespace MonitorControl
         {
             try
             {
-                String param_temp = (String)param;
-
                 textBox_receive.AppendText((string)param + "\n");
                 textBox_receive.SelectionStart = textBox_receive.Text.Length;
                 textBox_receive.ScrollToCaret();
 
-                string sendstr = param_temp;
+                string sendstr = (String)param;
                 string[] strArray = sendstr.Split(' ');
                 int i = 0;
 
@@ -1560,7 +1557,7 @@ namespace MonitorControl
         {
             byte protocol_cmd = 33;
             byte data = 0x80;
-            pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, (byte)data);
+            pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, data);
             protocol_send();
         }
 
@@ -1568,7 +1565,7 @@ namespace MonitorControl
         {
             byte protocol_cmd = 36;
             byte data = 0x80;
-            pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, (byte)data);
+            pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, data);
             protocol_send();
         }
 
@@ -1622,13 +1619,13 @@ namespace MonitorControl
             radioButton3.BackColor = SendColor;
             if (radioSender.Checked == true)
             {
-                byte zoom = 0x80;
-                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, zoom);
+                byte mute = 0x80;
+                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, mute);
             }
             else
             {
-                byte zoom = 0x00;
-                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, zoom);
+                byte mute = 0x00;
+                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, mute);
             }
             protocol_send();
         }
@@ -1705,13 +1702,13 @@ namespace MonitorControl
             KeylockOFF_radioButton.BackColor = SendColor;
             if (radioSender.Checked == true)
             {
-                byte rotate = 0x80;
-                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, rotate);
+                byte keylock = 0x80;
+                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, keylock);
             }
             else
             {
-                byte rotate = 0x00;
-                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, rotate);
+                byte keylock = 0x00;
+                pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, keylock);
             }
             protocol_send();
         }
@@ -1814,26 +1811,26 @@ namespace MonitorControl
             {
                 case 0:
                     {
-                        byte time = 0;
-                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, time);
+                        byte rotation = 0;
+                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, rotation);
                         break;
                     }
                 case 1:
                     {
-                        byte time = 3;
-                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, time);
+                        byte rotation = 3;
+                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, rotation);
                         break;
                     }
                 case 2:
                     {
-                        byte time = 4;
-                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, time);
+                        byte rotation = 4;
+                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, rotation);
                         break;
                     }
                 case 3:
                     {
-                        byte time = 2;
-                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, time);
+                        byte rotation = 2;
+                        pbuf_len = protocol_make_source_temp(true, protocol_cmd, ref pbuf, rotation);
                         break;
                     }
             }
@@ -2092,7 +2089,7 @@ namespace MonitorControl
         private bool Power_OFF = false;
 
         public bool READ_FLAG = false;
-        private int protocol_make_source_temp(bool dbg, int _cmd, ref byte[] pbuf, byte _READcmd)
+        private int protocol_make_source_temp(bool dbg, int _cmd, ref byte[] pbuf, byte _data)
         {
             int len = 0;
             string des = string.Empty;
@@ -2114,7 +2111,7 @@ namespace MonitorControl
                 //command
                 pbuf[4] = (byte)_cmd;
                 //WRITEDATA
-                pbuf[5] = (byte)_READcmd;
+                pbuf[5] = _data;
                 //temp
                 pbuf[6] = 0;
                 pbuf[7] = 0;
@@ -2166,8 +2163,6 @@ namespace MonitorControl
                     ModuleData module = modules[i];
                     string id = module.ID;
                     string ip = module.IP;
-                    string mac = module.MAC;
-                    string updateTime = module.UpdateTime;
 
                     if (false == module.ishaveConnetThread(id))
                     {
