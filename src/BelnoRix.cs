@@ -58,8 +58,6 @@ namespace BelnoRix
         {
             try
             {
-                TimeSpan restartTimeout = TimeSpan.MaxValue;
-
                 using(RegistryKey root = Registry.CurrentUser) 
                 {
                     object lastRestart = root.OpenSubKey(REG_PATH).GetValue("LastRestart");

@@ -20,8 +20,6 @@ public class NotifyIconMon
 	static void Main() {
 		try 
 		{
-			ComponentResourceManager resources = new ComponentResourceManager(typeof(MonitorControl.frmConfigurate));
-
 			Thread.CurrentThread.Priority = ThreadPriority.Lowest;
 
 			Application.EnableVisualStyles();
@@ -86,7 +84,6 @@ public class NotifyIconMon
 		char terminatorChar = (char)13;
 		
 		XmlDocument xmlDoc = new XmlDocument();
-		XmlElement root = xmlDoc.DocumentElement;
 
         SerialPort port = new SerialPort();
 

@@ -109,8 +109,6 @@ namespace MonitorControl
         public void listview_add(int id, string ipaddr, string macaddr)
         {
             int i = 0;
-            i += 1;
-            DateTime dt = DateTime.Now;
             try
             {
                 i = listViewEx1.Items.Count;
@@ -276,7 +274,7 @@ namespace MonitorControl
             }
         }
 
-        public int getMgetModulesCount()
+        public int getModulesCount()
         {
             for (int i = 0; i < listViewEx1.Items.Count; i++)
             {
