@@ -68,10 +68,7 @@ namespace MonitorControl
 
             int dataLength = 11;
 
-            byte TempByte;
-            string temp = "";
-
-            TempByte = (byte)dataLength;    temp += string.Format("{0:X2} ", TempByte);
+            string temp = string.Format("{0:X2} ", dataLength);
 
             this.textBox_send.Text = temp.Trim();
 
