@@ -27,10 +27,10 @@ namespace BelnoRix
         {
             try
             {
-                using(RegistryKey root = Registry.CurrentUser) 
+                using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH)) 
                 {
-                    _ServerTimeOffset = _NewServerTimeOffset = TimeSpan.Parse((string) root.OpenSubKey(REG_PATH).GetValue("ServerTimeOffset"));
-					_TimeZoneOffset = TimeSpan.Parse((string) root.OpenSubKey(REG_PATH).GetValue("TimeZoneOffset"));
+                    _ServerTimeOffset = _NewServerTimeOffset = TimeSpan.Parse((string) key.GetValue("ServerTimeOffset"));
+					_TimeZoneOffset = TimeSpan.Parse((string) key.GetValue("TimeZoneOffset"));
                 }
             }
             catch
@@ -44,9 +44,9 @@ namespace BelnoRix
         {
             try
             {
-                using(RegistryKey root = Registry.CurrentUser) 
+                using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH, true)) 
                 {
-                    root.OpenSubKey(REG_PATH, true).SetValue("LastClientCheckIn", DateTime.Now.ToString());
+                    key.SetValue("LastClientCheckIn", DateTime.Now.ToString());
                 }
             }
             catch
@@ -58,13 +58,13 @@ namespace BelnoRix
         {
             try
             {
-                using(RegistryKey root = Registry.CurrentUser) 
+                using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH, true)) 
                 {
-                    object lastRestart = root.OpenSubKey(REG_PATH).GetValue("LastRestart");
+                    object lastRestart = key.GetValue("LastRestart");
 
                     if(lastRestart == null || DateTime.Now - DateTime.Parse(lastRestart.ToString()) > TimeSpan.FromMinutes(10))
                     {
-                        root.OpenSubKey(REG_PATH, true).SetValue("LastRestart", DateTime.Now.ToString());
+                        key.SetValue("LastRestart", DateTime.Now.ToString());
                         
                         if(Config.IsWindowed)
                             throw new Exception("Restart requested in windowed mode!");
@@ -99,7 +99,7 @@ namespace BelnoRix
 
                 if(restartEvery > TimeSpan.Zero)
                 {
-                    using(RegistryKey regRoot = Registry.CurrentUser) 
+                    using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH)) 
                     {
                         TimeSpan postedStartTime = TimeSpan.Parse(root.GetAttribute("restart_from"));
                         TimeSpan postedEndTime = TimeSpan.Parse(root.GetAttribute("restart_to"));
@@ -117,7 +117,7 @@ namespace BelnoRix
                         //Open condition
                         if(timeElapsedForClose < timeElapsedForOpen) 
                         {
-                            object lastRestart = regRoot.OpenSubKey(REG_PATH).GetValue("LastRestart");
+                            object lastRestart = key.GetValue("LastRestart");
 
                             if(lastRestart == null || DateTime.Now - DateTime.Parse(lastRestart.ToString()) > restartEvery)
                                 RestartComputer();
@@ -208,9 +208,9 @@ namespace BelnoRix
 
                 try
                 {
-                    using(RegistryKey root = Registry.CurrentUser) 
+                    using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH, true)) 
                     {
-                        root.OpenSubKey(REG_PATH, true).SetValue("ServerTimeOffset", _ServerTimeOffset.ToString());
+                        key.SetValue("ServerTimeOffset", _ServerTimeOffset.ToString());
                     }
                 }
                 catch
@@ -227,9 +227,9 @@ namespace BelnoRix
 
                 try
                 {
-                    using(RegistryKey root = Registry.CurrentUser)
+                    using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH, true))
                     {
-                        root.OpenSubKey(REG_PATH, true).SetValue("ServerTimeOffset", _ServerTimeOffset.ToString());
+                        key.SetValue("ServerTimeOffset", _ServerTimeOffset.ToString());
                     }
                 }
                 catch
@@ -254,9 +254,9 @@ namespace BelnoRix
 				_TimeZoneOffset = value;
 				try
 				{
-					using(RegistryKey root = Registry.CurrentUser) 
+					using(RegistryKey key = Registry.CurrentUser.OpenSubKey(REG_PATH, true)) 
 					{
-						root.OpenSubKey(REG_PATH, true).SetValue("TimeZoneOffset", _TimeZoneOffset.ToString());
+						key.SetValue("TimeZoneOffset", _TimeZoneOffset.ToString());
 					}
 				}
 				catch

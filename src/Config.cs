@@ -29,9 +29,8 @@ namespace BelnoRix
             {
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         return (int)(rksub.GetValue("IsAllowResolutionChange")) == 1;
 
@@ -52,9 +51,8 @@ namespace BelnoRix
             {
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         return (int)(rksub.GetValue("IsDebug")) == 1;
 
@@ -75,9 +73,8 @@ namespace BelnoRix
             {
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         return (int)(rksub.GetValue("IsHideCursor")) == 1;
 
@@ -98,9 +95,8 @@ namespace BelnoRix
             {
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         return (int)(rksub.GetValue("IsLog")) == 1;
 
@@ -110,9 +106,8 @@ namespace BelnoRix
                 {
                     try
                     {
-                        using (RegistryKey rk = Registry.CurrentUser)
+                        using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                         {
-                            RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                             return !((int)(rksub.GetValue("IsDemo")) == 1);
 
@@ -135,9 +130,8 @@ namespace BelnoRix
             {
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         return (int)(rksub.GetValue("IsWindowed")) == 1;
 
@@ -146,9 +140,8 @@ namespace BelnoRix
                 catch {
                     try
                     {
-                        using (RegistryKey rk = Registry.CurrentUser)
+                        using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                         {
-                            RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                             return (int)(rksub.GetValue("IsDemo")) == 1;
 
@@ -267,9 +260,11 @@ namespace BelnoRix
                 {
                     try
                     {
-                        System.Management.ManagementObjectSearcher search = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-                        foreach (ManagementObject mo in search.Get())
+                        using (System.Management.ManagementObjectSearcher search = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration"))
+                        using (ManagementObjectCollection adapters = search.Get())
+                        foreach (ManagementObject mo in adapters)
                         {
+                            using (mo)
                             if ((bool)mo["IPEnabled"] == true && mo["MacAddress"] != null)
                             {
                                 _MacAddress = mo["MacAddress"].ToString();
@@ -343,9 +338,8 @@ namespace BelnoRix
                 string ip = null;
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         ip = rksub.GetValue("ServerURL") as string;
                     }
@@ -356,9 +350,8 @@ namespace BelnoRix
                 {
                     try
                     {
-                        using (RegistryKey rk = Registry.CurrentUser)
+                        using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                         {
-                            RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                             ip = rksub.GetValue("ApplianceIPAddress") as string;
                         }
@@ -377,9 +370,8 @@ namespace BelnoRix
                 string result = null;
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                        result = rksub.GetValue("InstallPath").ToString();
 
@@ -402,9 +394,8 @@ namespace BelnoRix
                 string result = null;
                 try
                 {
-                    using (RegistryKey rk = Registry.CurrentUser)
+                    using (RegistryKey rksub = Registry.CurrentUser.OpenSubKey("SOFTWARE\\ZalnoDor"))
                     {
-                        RegistryKey rksub = rk.OpenSubKey("SOFTWARE\\ZalnoDor");
 
                         result = rksub.GetValue("DisplayID").ToString();
 

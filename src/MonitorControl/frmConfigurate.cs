@@ -54,12 +54,14 @@ namespace MonitorControl
                 RegProfileKey.SetValue("DelayInSec", this.nudDelay.Value, RegistryValueKind.DWord);
                 RegProfileKey.SetValue("Terminator", this.nudTerminator.Value, RegistryValueKind.DWord);
                 RegProfileKey.SetValue("TerminatorEnable", this.chkTerminator.Checked);                
+                RegProfileKey.Close();
 
                 this.Close();		
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 

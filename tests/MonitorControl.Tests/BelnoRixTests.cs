@@ -10,12 +10,12 @@ namespace MonitorControl.Tests
     [TestFixture]
     public class BelnoRixTests
     {
-        RegistryKey key;
+        // a new key each time: under Mono a key still open no longer sees the values once another key of the same access is closed
+        RegistryKey key { get { return Registry.CurrentUser.CreateSubKey("SOFTWARE\\ZalnoDor"); } }
 
         [SetUp]
         public void Key()
         {
-            key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\ZalnoDor");
             // RestartComputer runs "shutdown" unless the display is windowed
             key.SetValue("IsWindowed", 1, RegistryValueKind.DWord);
             Assert.IsTrue(Config.IsWindowed);
