@@ -27,7 +27,7 @@ namespace MonitorControl
 
         public enum flowcontrolEnum
         {
-            IDX00_NONE
+            IDX00_NONE, IDX01_DTR_DSR, IDX02_RTS_CTS, IDX03_XON_XOFF
         }
 
         public enum interfaceEnum

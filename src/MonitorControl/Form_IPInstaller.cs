@@ -276,14 +276,15 @@ namespace MonitorControl
 
         public int getModulesCount()
         {
+            int count = 0;
             for (int i = 0; i < listViewEx1.Items.Count; i++)
             {
                 if (listViewEx1.Items[i].Checked)
                 {
-                    return (i + 1);
+                    count++;
                 }
             }
-            return 0;
+            return count;
         }
 
         public void setHashIp_thread(string ip, Form_Main.ConnectionThread thread)

@@ -410,8 +410,19 @@ namespace MonitorControl
                     serialPort1.ReceivedBytesThreshold = 1;
                     Console.WriteLine("ReceivedBytesThreshold = {0}", serialPort1.ReceivedBytesThreshold);
                     serialPort1.NewLine = "\r\n";
-                    serialPort1.Handshake = Handshake.None;
-                    Console.WriteLine("Handshake = {0}\r\n\r\n", "None");
+                    switch ((Constant.flowcontrolEnum)flowcontrol)
+                    {
+                        case Constant.flowcontrolEnum.IDX02_RTS_CTS:
+                            serialPort1.Handshake = Handshake.RequestToSend;
+                            break;
+                        case Constant.flowcontrolEnum.IDX03_XON_XOFF:
+                            serialPort1.Handshake = Handshake.XOnXOff;
+                            break;
+                        default:
+                            serialPort1.Handshake = Handshake.None;
+                            break;
+                    }
+                    Console.WriteLine("Handshake = {0}\r\n\r\n", serialPort1.Handshake);
 
                     serialPort1.Open();    // 시리얼 포트 열기
                     serialPort1.DataReceived -= new SerialDataReceivedEventHandler(serialPort1_DataReceived);
@@ -495,7 +506,7 @@ namespace MonitorControl
             {
                 try
                 {
-                    this.Invoke(new EventHandler(serial_remote_receive));
+                    this.BeginInvoke(new EventHandler(serial_remote_receive));
                 }
                 // catch exceptions..
                 catch (Exception jue)
@@ -512,6 +523,9 @@ namespace MonitorControl
         /// <returns></returns>
         private void serial_remote_receive(object s, EventArgs e)
         {
+            if (false == is_serial_open())
+                return;
+
             int feedback_len = 0;
             int recv_offset = 0;
 
@@ -892,6 +906,7 @@ namespace MonitorControl
             private int recv_cnt { get; set; }
 
             private int exec_cnt = 0;
+            private int recv_pending = 0;
 
             private byte[] sendBuf = new byte[5120];
             private byte[] recvBuf = new byte[5120];
@@ -968,7 +983,8 @@ namespace MonitorControl
             {
                 try
                 {
-                    sock.BeginReceive(recvBuf, 0, recvBuf.Length, 0, new AsyncCallback(OnReceive), sock);
+                    if (Interlocked.Exchange(ref recv_pending, 1) == 0)
+                        sock.BeginReceive(recvBuf, 0, recvBuf.Length, 0, new AsyncCallback(OnReceive), sock);
                 }
                 catch (Exception e)
                 {
@@ -1012,18 +1028,19 @@ namespace MonitorControl
                         Console.WriteLine("[Main] ({0}) Receive >> {1}", socket.Handle, ss);
 
                         form_parent.set_recv_debugmsg(ss, ipaddr);
+                        recv_pending = 0;
 
                         if (client != null && client.Connected && recvBuf[0] == 0x41 && recvBuf[1] == 0x43)
                         {
                             #region Ping ack
                             Console.WriteLine("[XXXXXX MSOffice XXXXXXX] Receive ack");
-                            client.BeginReceive(recvBuf, 0, recvBuf.Length, SocketFlags.None, new AsyncCallback(OnReceive), client);
+                            SetupRecieveCallback(client);
                             #endregion
                         }
-                        else if (client != null && client.Connected && recvBuf[0] == 0x09 && recvBuf[1] == 0x0d && recvBuf.Length > 13)
+                        else if (client != null && client.Connected && recvBuf[0] == 0x09 && recvBuf[1] == 0x0d && recv_cnt > 13)
                         {
                             #region Ping ack Packet
-                            client.BeginReceive(recvBuf, 0, recvBuf.Length, SocketFlags.None, new AsyncCallback(OnReceive), client);
+                            SetupRecieveCallback(client);
                             #endregion
                         }
                     }
@@ -1320,10 +1337,10 @@ namespace MonitorControl
                 byte[] sendbuf = (byte[])(pq[0]);
                 Int32 len = ((sendbuf[0] & 0x0f));
 
-                serialPort1.Write(sendbuf, 0, len + 1);
-                Console.WriteLine("1.len = {0}", (len + 1));
+                serialPort1.Write(sendbuf, 0, len);
+                Console.WriteLine("1.len = {0}", len);
                 string str = "";
-                for (int i = 0; i < (len + 1); i++)
+                for (int i = 0; i < len; i++)
                 {
                     str = str + string.Format("{0:X2} ", sendbuf[i]);
                 }
@@ -2169,7 +2186,7 @@ namespace MonitorControl
                         newconnection.port = minfo.tcpport;
                         newconnection.ipaddr = ip;
                         Console.WriteLine("###########[MSOffice]############  pbuf_len[{0}]", pbuf_len);
-                        newconnection.setSendBuf(pbuf, pbuf_len);
+                        newconnection.setSendBuf(buf, buf_len);
 
                         resetEvents[i] = new ManualResetEvent(false);
                         Console.WriteLine("###########[MSOffice]############  newconnection.HandleConnection 11111111 ");
@@ -2180,7 +2197,7 @@ namespace MonitorControl
                     {
                         ConnectionThread newconnection = module.m_connetThread;
                         Console.WriteLine("&&&&&&&&&&&&[MSOffice]&&&&&&&&&&&&&&&&&&&&  pbuf_len[{0}]", pbuf_len);
-                        newconnection.setSendBuf(pbuf, pbuf_len);
+                        newconnection.setSendBuf(buf, buf_len);
                         if (newconnection.socket.Connected)
                         {
                             {

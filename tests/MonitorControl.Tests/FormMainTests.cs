@@ -99,8 +99,8 @@ namespace MonitorControl.Tests
             Assert.AreEqual("Start", Ui.Get<Button>(main, "button_connect").Text);
         }
 
-        [Test] // M3, M7: a status reply read from the serial port (a socat pty pair)
-        public void Serial_ReplyIsShownAlone_AndSetsEveryControl()
+        [Test] // M3, M7: a status reply read from the serial port (a socat pty pair), and pq pop's write
+        public void Serial_ReplyIsShownAlone_AndSetsEveryControl_AndPqPopWritesTheFrame()
         {
             Settings()["SetLastSelect"] = 0;
             main = Ui.OpenMain();
@@ -122,6 +122,17 @@ namespace MonitorControl.Tests
                 Assert.AreEqual(40, Ui.Get<NumericUpDown>(main, "Contrast_numeric").Value);
                 Assert.AreEqual(1, Ui.Get<ComboBox>(main, "colorTemp").SelectedIndex);
                 Assert.IsTrue(Ui.Get<RadioButton>(main, "ZoomradioButton4_3").Checked);
+
+                Ui.Click(main, "powerOff_Click"); // queued behind the writes that the reply's values made
+                int queued = main.pqueue_count();
+                byte[] first = (byte[])Ui.Get<ArrayList>(main, "pq")[0];
+                Ui.Click(main, "button1_Click"); // pq pop: writes the first queued frame
+                byte[] frame = new byte[10];
+                using (FileStream far = new FileStream(dir + "/B", FileMode.Open, FileAccess.Read))
+                    for (int got = 0; got < 10; )
+                        got += far.Read(frame, got, 10 - got);
+                CollectionAssert.AreEqual(first, frame);
+                Assert.AreEqual(queued - 1, main.pqueue_count());
             }
             finally
             {

@@ -116,6 +116,7 @@ namespace MonitorControl.Tests
             Ui.Get<CheckBox>(installer, "checkBox_all").Checked = true;
             Assert.IsTrue(list.Items[0].Checked && list.Items[1].Checked);
             Assert.AreEqual(2, installer.getModules().Count);
+            Assert.AreEqual(2, installer.getModulesCount());
 
             Thread listening = Ui.Get<Thread>(Ui.Get<Server.TcpUdpServer>(typeof(Form_IPInstaller), "server"), "thread");
             installer.Close();
@@ -156,6 +157,53 @@ namespace MonitorControl.Tests
             Assert.AreEqual(17, second[4]);
             Assert.AreEqual(30, second[5]);
             Assert.IsFalse(listener.Pending());
+            module.Close();
+        }
+
+        [Test] // M9 over TCP/IP
+        public void DebugSend_SendsTheTypedBytes()
+        {
+            StartTcp();
+            Ui.Get<TextBox>(main, "textBox_send").Text = "0A FF 20 01 11 32";
+            Ui.Click(main, "button_send_Click");
+            TcpClient module = listener.AcceptTcpClient();
+            NetworkStream stream = module.GetStream();
+            CollectionAssert.AreEqual(new byte[] { 0x0A, 0xFF, 0x20, 0x01, 0x11, 0x32 }, Read(stream, 6));
+            Ui.Click(main, "powerOn_Click"); // the next frame follows the typed bytes alone
+            CollectionAssert.AreEqual(new byte[] { 0x0A, 0xFF, 0x20, 0x65, 0x00, 0x01, 0x00, 0x00, 0xFE, 0x73 }, Read(stream, 10));
+            module.Close();
+        }
+
+        [Test] // one receive waits at a time: armed by a send, by an acknowledgement, or by a 09 0D packet of more than 13 bytes
+        public void Tcp_ReplyBeyondTheArmedReceive_WaitsForTheNextSend()
+        {
+            StartTcp();
+            TextBox receive = Ui.Get<TextBox>(main, "textBox_receive");
+            Ui.Click(main, "powerOn_Click");
+            TcpClient module = listener.AcceptTcpClient();
+            NetworkStream stream = module.GetStream();
+            Read(stream, 10);
+
+            stream.Write(new byte[] { 0x09, 0x0D, 0x01, 0x02 }, 0, 4);
+            Ui.Pump(() => receive.Text.Contains("09 0D 01 02"), "the short 09 0D packet");
+            stream.Write(new byte[] { 0x01, 0x02, 0x03 }, 0, 3);
+            Ui.Pump(300);
+            StringAssert.DoesNotContain("01 02 03", receive.Text);
+
+            Ui.Get<NumericUpDown>(main, "Brightness_numeric").Value = 30;
+            Read(stream, 10);
+            Ui.Pump(() => receive.Text.Contains("01 02 03"), "the reply on the next send");
+            Ui.Get<NumericUpDown>(main, "Contrast_numeric").Value = 40;
+            Read(stream, 10);
+            stream.Write(new byte[] { 0x41, 0x43 }, 0, 2);
+            Ui.Pump(() => receive.Text.Contains("41 43"), "the acknowledgement");
+            Ui.Get<NumericUpDown>(main, "Brightness_numeric").Value = 31;
+            Read(stream, 10);
+            stream.Write(new byte[] { 0x04, 0x05, 0x06 }, 0, 3);
+            Ui.Pump(() => receive.Text.Contains("04 05 06"), "the reply");
+            stream.Write(new byte[] { 0x07, 0x08, 0x09 }, 0, 3);
+            Ui.Pump(300);
+            StringAssert.DoesNotContain("07 08 09", receive.Text);
             module.Close();
         }
 
